@@ -900,8 +900,8 @@ namespace UserModule_LIVECORE_GENERAL_V3_01
                                                         // 4 characters.
                                                         LEFT_PART_NAME  .UpdateValue ( Functions.Left ( MEM_OUTPUT_NAME [ DATA1 ] ,  (int) ( DATA3 - 1 ) )  ) ; 
                                                         __context__.SourceCodeLine = 282;
-                                                        // The name is stored with a CR after the kept text.
-                                                        MEM_OUTPUT_NAME [ DATA1]  .UpdateValue ( LEFT_PART_NAME + "\x0D"  ) ; 
+                                                        // The name is stored as the kept text alone.
+                                                        MEM_OUTPUT_NAME [ DATA1]  .UpdateValue ( LEFT_PART_NAME  ) ; 
                                                         __context__.SourceCodeLine = 283;
                                                         OUTPUT_NAME_FB [ DATA1]  .UpdateValue ( MEM_OUTPUT_NAME [ DATA1 ]  ) ; 
                                                         }

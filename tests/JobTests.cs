@@ -41,7 +41,7 @@ namespace Tests
             Assert.Equal("1", session.Last("AUTO_SCREEN_LIST_FB[1]"));
             Assert.Equal("1", session.Last("SCREEN_INTO_LIST_FB[3]"));
             Assert.Equal("3", session.Last("NB_SCREEN_AVAILABLE_FB"));
-            Assert.StartsWith(@"Stage left\r", session.Last("OUTPUT_NAME_FB[1]"));
+            Assert.Equal("Stage left", session.Last("OUTPUT_NAME_FB[1]"));
             Assert.Equal("No label", session.Last("OUTPUT_NAME_FB[4]"));
             Assert.Equal("1", session.Last("OUTPUT_HDCP_STATE_FB[1]"));
         }

@@ -42,8 +42,8 @@ namespace Tests
             session.Receive("LBOut2,0,0\r\nLBOut2,1,65\r\n");
             Assert.Equal(new[] { "No label" }, session.Values("OUTPUT_NAME_FB[3]"));
 
-            session.Receive("LBOut2,0,72\r\nLBOut2,1,105\r\nLBOut2,2,0\r\n");
-            Assert.Equal(@"Hi\r", session.Last("OUTPUT_NAME_FB[3]"));
+            session.Receive("LBOut2,0,72\r\nLBOut2,1,105\r\nLBOut2,2,0\r\nLBOut2,3,0\r\n");
+            Assert.Equal("Hi", session.Last("OUTPUT_NAME_FB[3]"));
         }
 
         [Fact]
