@@ -1018,7 +1018,7 @@ namespace UserModule_LIVECORE_GENERAL_V3_01
                                                 else 
                                                     {
                                                     __context__.SourceCodeLine = 331;
-                                                    if (  Functions.TestForTrue ( ( Functions.Find( @"OUihc" , STRING_TO_PARSE ))  ) ) 
+                                                    if (  Functions.TestForTrue ( ( Functions.Find( "OUihc" , STRING_TO_PARSE ))  ) ) 
                                                         { 
                                                         __context__.SourceCodeLine = 333;
                                                         // The reply carries a 0-based output index before
