@@ -536,9 +536,9 @@ namespace UserModule_LIVECORE_GENERAL_V3_01
                 if (  Functions.TestForTrue ( ( Functions.Find( "SPscl" , STRING_TO_PARSE ))  ) ) 
                     { 
                     __context__.SourceCodeLine = 164;
-                    // Reply form is "<index>SPscl<...>,<value>": everything before the tag goes to
-                    // TRASH and is discarded. The text up to the comma is read as the 0-based
-                    // screen index, and the rest is read as the value.
+                    // Reply form is "SPscl<index>,<value>": everything up to the tag goes to TRASH
+                    // and is discarded. The text up to the comma is read as the 0-based screen
+                    // index, and the rest is read as the value.
                     TRASH  .UpdateValue ( Functions.Remove ( "SPscl" , STRING_TO_PARSE )  ) ; 
                     __context__.SourceCodeLine = 165;
                     TRASH  .UpdateValue ( Functions.Remove ( "," , STRING_TO_PARSE )  ) ; 
@@ -848,7 +848,7 @@ namespace UserModule_LIVECORE_GENERAL_V3_01
                                             { 
                                             __context__.SourceCodeLine = 262;
                                             // A label arrives one character per line as
-                                            // "<output>,<position>,LBOut...<code>\r". Both output
+                                            // "LBOut<output>,<position>,<code>\r". Both output
                                             // and position come from the device 0-based, hence the
                                             // +1 on each.
                                             TRASH  .UpdateValue ( Functions.Remove ( "LBOut" , STRING_TO_PARSE )  ) ; 
